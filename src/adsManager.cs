@@ -1,0 +1,112 @@
+using UnityEngine;
+
+using GoogleMobileAds;
+using GoogleMobileAds.Api;
+
+/// <summary>
+/// Plain lazy singleton, not a MonoBehaviour, so Start and Update are never called by Unity.
+/// </summary>
+public class adsManager  {
+
+	private static adsManager instance;
+
+	private BannerView banner;
+	private InterstitialAd interstitial;
+	private RewardBasedVideoAd Rewardedvideoad;
+
+	private adsManager()
+	{
+
+	}
+
+	public static adsManager Instance
+	{
+		get
+		{
+			if(instance == null )
+			{
+				instance = new adsManager();
+			}
+			return instance;
+		}
+	}
+
+	 void Start () 
+	{
+	}
+
+	void Update()
+	{
+		
+	}
+		
+	/// <summary>
+	/// Must run before the show and hide methods, which use the banner and interstitial it creates.
+	/// </summary>
+	public  void intializeAllAds()
+	{
+		RequestAdmob();
+		RequestInterstitial();
+		initializeAppLovin();
+
+	}
+	public void RequestAdmob()
+	{
+		Debug.Log("admob is shwoing");
+	    string adUnitId = "YOUR_ADMOB_BANNER_AD_UNIT_ID";
+		banner = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+		AdRequest request = new AdRequest.Builder().Build();
+		banner.LoadAd(request);
+		// Shown right after the request, so the banner appears once loading finishes.
+		banner.Show();
+
+	}
+	public void RequestInterstitial()
+	{
+		Debug.Log("admob interstitial is showing");
+		string adUnitId = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
+		interstitial = new InterstitialAd(adUnitId);
+		AdRequest request1 = new AdRequest.Builder().Build();
+		interstitial.LoadAd(request1);
+	}
+	private void RequestRewardBasedVideo()
+	{
+		string adUnitId = "YOUR_ADMOB_REWARDED_AD_UNIT_ID";
+
+		AdRequest request = new AdRequest.Builder().Build();
+		// Rewardedvideoad is never assigned in this class, so this call needs it set first.
+		Rewardedvideoad.LoadAd(request,adUnitId);
+	}
+
+	public void visibleAdmob()
+	{
+		banner.Show();
+	}
+
+	public void hideAdmob()
+	{
+		banner.Hide();
+	}
+
+	public void showAdmobIntertitial()
+	{
+		// Show does nothing useful until the loaded ad is ready.
+		interstitial.Show();
+	}
+	public void showRewardedVideoAd()
+	{
+		Rewardedvideoad.Show();
+	}
+
+	private void initializeAppLovin()
+	{
+		AppLovin.SetSdkKey("YOUR_APPLOVIN_SDK_KEY");
+		AppLovin.InitializeSdk();
+	}
+
+	public void showAppLovin()
+	{
+		AppLovin.ShowInterstitial();
+	}
+
+}

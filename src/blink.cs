@@ -1,0 +1,29 @@
+using UnityEngine;
+using System.Collections;
+
+public class blink : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		StartCoroutine(blinking());
+	}
+
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Loop: visible 0.2 s, hidden 1.5 s, visible again, 0.2 s wait, then repeats. Each pass starts
+	/// a new coroutine, which then keeps running alone.
+	/// </summary>
+	IEnumerator blinking()
+	{
+		yield return new WaitForSeconds(.2f);
+		gameObject.GetComponent<MeshRenderer>().enabled = false;
+		yield return new WaitForSeconds(1.5f);
+		gameObject.GetComponent<MeshRenderer>().enabled = true;
+		yield return new WaitForSeconds(.2f);
+		StartCoroutine(blinking());
+	}
+}

@@ -3,9 +3,6 @@ using UnityEngine;
 using GoogleMobileAds;
 using GoogleMobileAds.Api;
 
-/// <summary>
-/// Every method here is empty.
-/// </summary>
 public class Ad : MonoBehaviour {
 
 	public Ad()
@@ -15,7 +12,12 @@ public class Ad : MonoBehaviour {
 	
 	void Start () 
 	{
-		
+		// The ads are initialized once, however often this scene starts.
+		if(!GameManager.Instance.isAdInialize)
+		{
+			GameManager.Instance.isAdInialize = true;
+			adsManager.Instance.intializeAllAds();
+		}
 	}
 
 	void OnGUI () 

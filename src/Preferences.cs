@@ -40,10 +40,9 @@ public class Preferences
 		
 		_levelUnlock = PlayerPrefs.GetInt("levelUnlock", 1);
 
-		// All three flavour fields read the same key, so they always load the same value.
-		flavourUnlock1 = PlayerPrefs.GetInt("flavorUnlock",1);
-		flavourUnlock2 = PlayerPrefs.GetInt("flavorUnlock",1);
-		flavourUnlock3 = PlayerPrefs.GetInt("flavorUnlock",1);
+		flavourUnlock1 = PlayerPrefs.GetInt("flavorUnlock1",1);
+		flavourUnlock2 = PlayerPrefs.GetInt("flavorUnlock2",1);
+		flavourUnlock3 = PlayerPrefs.GetInt("flavorUnlock3",1);
 
 	}
 	
@@ -53,10 +52,9 @@ public class Preferences
 		PlayerPrefs.SetInt("rateUs", _rateUs);
 		PlayerPrefs.SetInt("levelUnlock", _levelUnlock);
 		PlayerPrefs.SetInt("score", _score);
-		// The three writes share one key, so only flavourUnlock3 is kept.
-		PlayerPrefs.SetInt("flavorUnlock",flavourUnlock1);
-		PlayerPrefs.SetInt("flavorUnlock",flavourUnlock2);
-		PlayerPrefs.SetInt("flavorUnlock",flavourUnlock3);
+		PlayerPrefs.SetInt("flavorUnlock1",flavourUnlock1);
+		PlayerPrefs.SetInt("flavorUnlock2",flavourUnlock2);
+		PlayerPrefs.SetInt("flavorUnlock3",flavourUnlock3);
 
 		PlayerPrefs.Save();
 	}

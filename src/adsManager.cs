@@ -47,6 +47,7 @@ public class adsManager  {
 	{
 		RequestAdmob();
 		RequestInterstitial();
+		RequestRewardBasedVideo();
 		initializeAppLovin();
 
 	}
@@ -73,8 +74,8 @@ public class adsManager  {
 	{
 		string adUnitId = "YOUR_ADMOB_REWARDED_AD_UNIT_ID";
 
+		Rewardedvideoad = RewardBasedVideoAd.Instance;
 		AdRequest request = new AdRequest.Builder().Build();
-		// Rewardedvideoad is never assigned in this class, so this call needs it set first.
 		Rewardedvideoad.LoadAd(request,adUnitId);
 	}
 

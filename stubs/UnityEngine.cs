@@ -316,6 +316,7 @@ namespace UnityEngine
 		public void Play()
 		{
 			isPlaying = true;
+			Debug.Log("Play " + gameObject.name);
 		}
 
 		public void Stop()
@@ -331,6 +332,7 @@ namespace UnityEngine
 		public void Play()
 		{
 			isPlaying = true;
+			Debug.Log("Play " + gameObject.name);
 		}
 
 		public void Stop()

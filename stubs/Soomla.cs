@@ -19,12 +19,10 @@ namespace Soomla.Store
 	public class PurchaseWithMarket
 	{
 		public readonly string ProductId;
-		public readonly double Price;
 
 		public PurchaseWithMarket(string productId, double price)
 		{
 			ProductId = productId;
-			Price = price;
 		}
 	}
 

@@ -309,7 +309,10 @@ namespace UnityEngine
 		}
 	}
 
-	public class AudioSource : Behaviour
+	/// <summary>
+	/// Stand-in only: what AudioSource and ParticleSystem share, so a test can see whether one plays.
+	/// </summary>
+	public class Playable : Behaviour
 	{
 		public bool isPlaying;
 
@@ -325,20 +328,12 @@ namespace UnityEngine
 		}
 	}
 
-	public class ParticleSystem : Component
+	public class AudioSource : Playable
 	{
-		public bool isPlaying;
+	}
 
-		public void Play()
-		{
-			isPlaying = true;
-			Debug.Log("Play " + gameObject.name);
-		}
-
-		public void Stop()
-		{
-			isPlaying = false;
-		}
+	public class ParticleSystem : Playable
+	{
 	}
 
 	public class MeshRenderer : Behaviour

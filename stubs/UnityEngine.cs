@@ -213,16 +213,10 @@ namespace UnityEngine
 		{
 			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public struct Color
 	{
-		public float r, g, b, a;
 	}
 
 	public static class Debug
@@ -295,7 +289,6 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time;
 		public static float deltaTime;
 	}
 
@@ -353,7 +346,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Engine
 	{
-		public const float FrameTime = 1f / 60;
+		const float FrameTime = 1f / 60;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, double resumeAt)> coroutines =
 			new List<(MonoBehaviour, IEnumerator, double)>();
@@ -362,7 +355,6 @@ namespace UnityEngine
 		public static void Step()
 		{
 			now += FrameTime;
-			Time.time = (float)now;
 			Time.deltaTime = FrameTime;
 			GameObject[] live = objects.ToArray();
 			foreach(MonoBehaviour behaviour in Running(live).Where(b => !b.started).ToArray())

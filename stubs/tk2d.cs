@@ -17,15 +17,11 @@ public class tk2dSprite : Component
 
 public class tk2dSpriteAnimator : Component
 {
-	public bool Playing;
-
 	public void Play()
 	{
-		Playing = true;
 	}
 
 	public void Stop()
 	{
-		Playing = false;
 	}
 }

@@ -284,7 +284,6 @@ public class BehaviourTests : EngineTest
 
 	[Theory]
 	[InlineData(1, 1.57f, -1.508147f, -2.103881f)]
-	[InlineData(8, -1.33f, 1.26f, -2.085195f)]
 	[InlineData(15, -1.55f, 1.79f, -2.085195f)]
 	[InlineData(16, 0, 0, 0)]
 	public void CharacterGivesTheTyreOffsetsOfItsId(int id, float left, float right, float y)

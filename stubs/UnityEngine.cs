@@ -38,8 +38,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject go = target as GameObject ?? ((Component)target).gameObject;
-			go.kept = true;
+			((GameObject)target).kept = true;
 		}
 
 		// As in Unity, a destroyed object compares equal to null.

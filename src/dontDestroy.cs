@@ -1,7 +1,10 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class dontDestroy : MonoBehaviour {
 
+	// The kept copy of each object, by name.
+	private static Dictionary<string, GameObject> kept = new Dictionary<string, GameObject>();
 
 	public dontDestroy()
 	{
@@ -10,12 +13,17 @@ public class dontDestroy : MonoBehaviour {
 	// Use this for initialization
 	void Awake () 
 	{
-		
+		// A copy made when its scene loads again destroys itself, so only the first is kept.
+		if(kept.ContainsKey(gameObject.name) && kept[gameObject.name] != null)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		kept[gameObject.name] = gameObject;
 	}
 	void Start () 
 	{
-		// Keeps this object alive across scene loads. A copy is added each time its scene loads
-		// again, because duplicates are never checked.
+		// Keeps this object alive across scene loads.
 		DontDestroyOnLoad(gameObject);
 
 	}

@@ -22,12 +22,18 @@ public class BootTests : EngineTest
 	}
 
 	[Fact]
-	public void DontDestroyKeepsItsObjectThroughALoad()
+	public void DontDestroyKeepsTheFirstOfItsObjectThroughLoads()
 	{
 		Load("boot", "levels");
+		GameObject first = GameObject.Find("applovinListner");
 		Application.LoadLevel(3);
-		Assert.NotNull(GameObject.Find("applovinListner"));
+		Assert.Same(first, GameObject.Find("applovinListner"));
 		Assert.Null(GameObject.Find("LevelSelection"));
+		// A copy from loading the boot scene again is not kept.
+		Load("boot");
+		Application.LoadLevel(3);
+		UnityEngine.Object.Destroy(first);
+		Assert.Null(GameObject.Find("applovinListner"));
 	}
 
 	[Fact]

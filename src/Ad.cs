@@ -13,10 +13,10 @@ public class Ad : MonoBehaviour {
 	void Start () 
 	{
 		// The ads are initialized once, however often this scene starts.
-		if(!GameManager.Instance.isAdInialize)
+		if(!GameManager.Instance.isAdInitialized)
 		{
-			GameManager.Instance.isAdInialize = true;
-			adsManager.Instance.intializeAllAds();
+			GameManager.Instance.isAdInitialized = true;
+			adsManager.Instance.initializeAllAds();
 		}
 	}
 

@@ -34,7 +34,7 @@ public class GameManager
 	public int selectedFlavour;
 	public int selectedMeat ;
 	public int AdToggle;
-	public bool isAdInialize;
+	public bool isAdInitialized;
 	public bool isSceneThree = true;
 	public int Arrcount;
 	public int selectedMould = 2;
@@ -48,24 +48,24 @@ public class GameManager
 	private static GameManager instance;
 
 	/// <summary>
-	/// This is not a MonoBehaviour, so this coroutine and showDialgue must be started through some
+	/// This is not a MonoBehaviour, so this coroutine and showDialogue must be started through some
 	/// MonoBehaviour's StartCoroutine.
 	/// </summary>
-	public IEnumerator particleFunc(GameObject particlsysm)
+	public IEnumerator particleFunc(GameObject particleSystem)
 	{
 
-		iTween.MoveTo(particlsysm, iTween.Hash("x", -1.91f, "y", -6.83f, "time", 1f,"easeType","linear"));
+		iTween.MoveTo(particleSystem, iTween.Hash("x", -1.91f, "y", -6.83f, "time", 1f,"easeType","linear"));
 		// The 0.6 second wait is shorter than the 1 second tween, so each new MoveTo starts before
 		// the previous move has finished.
 		yield return new WaitForSeconds(0.6f);
 
-		iTween.MoveTo(particlsysm, iTween.Hash ("x", 5.53f, "y", 0.61f, "time", 1f, "easeType", "linear"));
+		iTween.MoveTo(particleSystem, iTween.Hash ("x", 5.53f, "y", 0.61f, "time", 1f, "easeType", "linear"));
 		yield return new WaitForSeconds(0.6f);
-		iTween.MoveTo(particlsysm, iTween.Hash("x", -1.91f, "y", -6.83f, "time", 1f,"easeType","linear"));
+		iTween.MoveTo(particleSystem, iTween.Hash("x", -1.91f, "y", -6.83f, "time", 1f,"easeType","linear"));
 	}
 
 
-	public IEnumerator showDialgue(float yPos) {
+	public IEnumerator showDialogue(float yPos) {
 		tk2dButton [] buttons =  GameObject.Find(("Scene1")).GetComponentsInChildren<tk2dButton>();
 		foreach(tk2dButton button in buttons)
 		{

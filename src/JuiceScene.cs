@@ -10,7 +10,7 @@ public class JuiceScene : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		StartCoroutine(letsSqeeze());
+		StartCoroutine(letsSqueeze());
 	}
 	
 	// Update is called once per frame
@@ -21,7 +21,7 @@ public class JuiceScene : MonoBehaviour {
 	/// Runs once from Start: waits six seconds, shows the lemon and drops, starts the grinder
 	/// sound, then begins the first squeeze cycle.
 	/// </summary>
-	IEnumerator letsSqeeze()
+	IEnumerator letsSqueeze()
 	{
 		yield return new WaitForSeconds(6);
 		GameObject.Find("lemon").GetComponent<MeshRenderer>().enabled = true;
@@ -63,7 +63,7 @@ public class JuiceScene : MonoBehaviour {
 			GameObject.Find("text").GetComponent<tk2dSprite>().SetSprite("dialogue_14");
 			GameObject.Find("blacksheet").transform.localPosition = new Vector3(6.35f,0,0);
 			GameObject.Find("Character").transform.localPosition = new Vector3(6.36f,9.17f,0);
-			StartCoroutine(GameManager.Instance.showDialgue(3.05f));
+			StartCoroutine(GameManager.Instance.showDialogue(3.05f));
 			iTween.MoveTo(GameObject.Find("next1"),iTween.Hash(
 			                                                    "x",2.538248f,
 			                                                    "time",2f,
@@ -77,7 +77,7 @@ public class JuiceScene : MonoBehaviour {
 			// The interstitial is skipped only once the remove-ads flag has been stored as true.
 			if(!PlayerPrefsX.GetBool("UNLOCK_REMOVEADS"))
 			{
-				adsManager.Instance.showAdmobIntertitial();
+				adsManager.Instance.showAdmobInterstitial();
 			}
 		}
 	}

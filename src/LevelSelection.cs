@@ -14,7 +14,7 @@ public class LevelSelection : MonoBehaviour {
 		// the new ad has finished loading.
 		GameManager.Instance.isComeFromGameplay = true;
 		adsManager.Instance.RequestInterstitial();
-		adsManager.Instance.showAdmobIntertitial();
+		adsManager.Instance.showAdmobInterstitial();
 	}
 	
 	/// <summary>

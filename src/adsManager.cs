@@ -12,7 +12,7 @@ public class adsManager  {
 
 	private BannerView banner;
 	private InterstitialAd interstitial;
-	private RewardBasedVideoAd Rewardedvideoad;
+	private RewardBasedVideoAd rewardedVideoAd;
 
 	private adsManager()
 	{
@@ -43,7 +43,7 @@ public class adsManager  {
 	/// <summary>
 	/// Must run before the show and hide methods, which use the banner and interstitial it creates.
 	/// </summary>
-	public  void intializeAllAds()
+	public  void initializeAllAds()
 	{
 		RequestAdmob();
 		RequestInterstitial();
@@ -74,9 +74,9 @@ public class adsManager  {
 	{
 		string adUnitId = "YOUR_ADMOB_REWARDED_AD_UNIT_ID";
 
-		Rewardedvideoad = RewardBasedVideoAd.Instance;
+		rewardedVideoAd = RewardBasedVideoAd.Instance;
 		AdRequest request = new AdRequest.Builder().Build();
-		Rewardedvideoad.LoadAd(request,adUnitId);
+		rewardedVideoAd.LoadAd(request,adUnitId);
 	}
 
 	public void visibleAdmob()
@@ -89,14 +89,14 @@ public class adsManager  {
 		banner.Hide();
 	}
 
-	public void showAdmobIntertitial()
+	public void showAdmobInterstitial()
 	{
 		// Show does nothing useful until the loaded ad is ready.
 		interstitial.Show();
 	}
 	public void showRewardedVideoAd()
 	{
-		Rewardedvideoad.Show();
+		rewardedVideoAd.Show();
 	}
 
 	private void initializeAppLovin()

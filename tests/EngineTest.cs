@@ -19,7 +19,7 @@ public abstract class EngineTest
 	{
 		Engine.Unload(true);
 		PlayerPrefs.DeleteAll();
-		GameManager.Instance.isAdInialize = false;
+		GameManager.Instance.isAdInitialized = false;
 		SoomlaStore.MarketAnswersPaid = false;
 		Console.SetOut(output);
 	}

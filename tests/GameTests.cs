@@ -86,7 +86,7 @@ public class BootTests : EngineTest
 		Assert.Equal(1, Count("Banner hidden"));
 		adsManager.Instance.visibleAdmob();
 		Assert.Equal(2, Count("Banner shown"));
-		adsManager.Instance.showAdmobIntertitial();
+		adsManager.Instance.showAdmobInterstitial();
 		Assert.Equal(1, Count("Interstitial shown"));
 		adsManager.Instance.showRewardedVideoAd();
 		Assert.Equal(1, Count("Rewarded video shown"));

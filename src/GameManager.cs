@@ -66,7 +66,7 @@ public class GameManager
 
 
 	public IEnumerator showDialogue(float yPos) {
-		tk2dButton [] buttons =  GameObject.Find(("Scene1")).GetComponentsInChildren<tk2dButton>();
+		tk2dButton [] buttons =  GameObject.Find("Scene1").GetComponentsInChildren<tk2dButton>();
 		foreach(tk2dButton button in buttons)
 		{
 			button.enabled = false;
@@ -74,7 +74,7 @@ public class GameManager
 		
 		
 		
-		BoxCollider[] dragItems = GameObject.Find(("Scene1")).GetComponentsInChildren<BoxCollider>();
+		BoxCollider[] dragItems = GameObject.Find("Scene1").GetComponentsInChildren<BoxCollider>();
 		foreach(BoxCollider dragItem in dragItems)
 		{
 			dragItem.enabled = false;
@@ -108,7 +108,7 @@ public class GameManager
 		
 		// Every BoxCollider under Scene1 is switched on again, whatever its state was before the
 		// dialogue.
-		BoxCollider[] dragItems1 = GameObject.Find(("Scene1")).GetComponentsInChildren<BoxCollider>();
+		BoxCollider[] dragItems1 = GameObject.Find("Scene1").GetComponentsInChildren<BoxCollider>();
 		foreach(BoxCollider dragItem in dragItems1)
 		{
 			dragItem.enabled = true;
@@ -121,8 +121,8 @@ public class GameManager
 	public void playRandomSound() {
 		// The int overload of Range excludes the upper bound, so this gives 0 to 14, one per case.
 		// Adding a sound means raising 15 and adding a case.
-		int rano = UnityEngine.Random.Range(0, 15);
-		switch(rano) {
+		int soundNo = UnityEngine.Random.Range(0, 15);
+		switch(soundNo) {
 		case 0:
 			GameObject.Find("Fantastic").GetComponent<AudioSource>().Play();
 			break;

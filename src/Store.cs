@@ -26,15 +26,14 @@ public class Store : MonoBehaviour {
 	{
 		GameObject.Find("Dialogue Selection").GetComponent<AudioSource>().Play();
 
-		int a = i;
-			if(a == 6)
+			if(i == 6)
 			{
 				Soomla.Store.StoreInventory.BuyItem(Soomla.SoomlaTest.goods[0].ItemId);
 			}
 			else
 			{
-				Soomla.Store.StoreInventory.BuyItem(Soomla.SoomlaTest.goods[a].ItemId);
+				Soomla.Store.StoreInventory.BuyItem(Soomla.SoomlaTest.goods[i].ItemId);
 			}
-			Debug.Log("value"+a);
+			Debug.Log("value"+i);
 	}
 }

@@ -67,8 +67,8 @@ public class adsManager  {
 		Debug.Log("admob interstitial is showing");
 		string adUnitId = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
 		interstitial = new InterstitialAd(adUnitId);
-		AdRequest request1 = new AdRequest.Builder().Build();
-		interstitial.LoadAd(request1);
+		AdRequest request = new AdRequest.Builder().Build();
+		interstitial.LoadAd(request);
 	}
 	private void RequestRewardBasedVideo()
 	{
